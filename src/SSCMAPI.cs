@@ -34,6 +34,27 @@ namespace Alrelia.SurroundSCM.API {
         }
 
         /// <summary>
+        /// This static function creates a connection to SSCM server on the given mainline and is
+        /// required to perform any additional API operations.
+        /// </summary>
+        /// <param name="host">The Surround SCM host (e.g., localhost)</param>
+        /// <param name="port">The Surround SCM port (e.g., 4900, 4950, 8080, etc)</param>
+        /// <param name="mainline">The mainline to open; empty lets the server choose</param>
+        /// <param name="username">Valid Surround SCM username</param>
+        /// <param name="password">The password for the given username</param>
+        /// <param name="context">The context class instance.</param>
+        /// <returns>SSCMResult.Success if the connection succeeded. Any other value indicates an error.</returns>
+        public static unsafe SSCMResult Connect(String host, UInt32 port, String mainline, String username, String password, out SSCMContext context)
+        {
+            UnmanagedInterface.SSCMContext nativeContext;
+            CopyContext(&nativeContext, null);
+            int result = NativeSSCMAPI.Connect(host, port, mainline, username, password, &nativeContext);
+            context = new SSCMContext();
+            CopyContext(context, &nativeContext);
+            return SSCMResult.FromErrorCode(result);
+        }
+
+        /// <summary>
         /// Retrieves an error string for each return code from Surround SCM
         /// </summary>
         /// <param name="lastError">The return error code retrieved from Surround SCM</param>
@@ -58,6 +79,14 @@ namespace Alrelia.SurroundSCM.API {
         }
 
         #region Internal Functions
+        /// <summary>
+        /// Converts a native timestamp, seconds since 1970-01-01 UTC, to a DateTime.
+        /// </summary>
+        static DateTime ConvertTimestamp(long timestamp)
+        {
+            return DateTimeOffset.FromUnixTimeSeconds(timestamp).UtcDateTime;
+        }
+
         /// <summary>
         /// Copies the cookie, branch and mainline back from the native context into the managed
         /// one. The native branch and mainline strings are always freed here, even if a setter

@@ -46,8 +46,9 @@ int Connect(const char *host, unsigned int port, const char *mainline, const cha
 
     context->cookie = ++lastCookie;
     /* Both are freed by the managed side with Marshal.FreeHGlobal, that is free(). */
-    context->branch = mainline != NULL && mainline[0] != '\0' ? strdup(mainline) : NULL;
-    context->mainline = mainline != NULL && mainline[0] != '\0' ? strdup(mainline) : NULL;
+    bool mainlineGiven = mainline != NULL && mainline[0] != '\0';
+    context->branch = mainlineGiven ? strdup(mainline) : NULL;
+    context->mainline = mainlineGiven ? strdup(mainline) : NULL;
     return 0;
 }
 

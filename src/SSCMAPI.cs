@@ -417,9 +417,7 @@ namespace Alrelia.SurroundSCM.API {
                 result.SetName(Marshal.PtrToStringAnsi(src->label));
                 result.SetBranchName(Marshal.PtrToStringAnsi(src->branch));
                 result.SetDescription(Marshal.PtrToStringAnsi(src->description));
-                // The converted timestamp is handed to a SetName overload, after the name was set
-                // from the label string.
-                result.SetName(ConvertTimestamp(src->timestamp));
+                result.SetTimestamp(ConvertTimestamp(src->timestamp));
                 result.SetOwner(Marshal.PtrToStringAnsi(src->owner));
 
                 bool b;

@@ -24,9 +24,9 @@ namespace Alrelia.SurroundSCM.API
         }
 
         /// <summary>
-        /// Sets the label's timestamp; the name stays as it was set.
+        /// Sets the label's timestamp.
         /// </summary>
-        public void SetName(DateTime timestamp)
+        public void SetTimestamp(DateTime timestamp)
         {
             this.timestamp = timestamp;
         }

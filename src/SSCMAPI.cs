@@ -132,8 +132,8 @@ namespace Alrelia.SurroundSCM.API {
             if (src != null)
             {
                 dest->cookie = src.cookie;
-                dest->branch = (IntPtr)Marshal.StringToHGlobalAnsi(src.GetBranch());
-                dest->mainline = (IntPtr)Marshal.StringToHGlobalAnsi(src.GetMainline());
+                dest->branch = Marshal.StringToHGlobalAnsi(src.GetBranch());
+                dest->mainline = Marshal.StringToHGlobalAnsi(src.GetMainline());
                 SSCMAPIStatusCallbackDelegate d = src.GetStatusCallbackDelegate();
                 if (d != null)
                 {
@@ -172,10 +172,10 @@ namespace Alrelia.SurroundSCM.API {
             {
                 result = (UnmanagedInterface.AddOptions*)Marshal.AllocHGlobal(Marshal.SizeOf(typeof(UnmanagedInterface.AddOptions)));
                 // The size field lets the native side check which structure layout it was given.
-                result->size = (int)Marshal.SizeOf(typeof(UnmanagedInterface.AddOptions));
+                result->size = Marshal.SizeOf(typeof(UnmanagedInterface.AddOptions));
                 result->type = src.GetFileType();
-                result->state = (IntPtr)Marshal.StringToHGlobalAnsi(src.GetState());
-                result->label = (IntPtr)Marshal.StringToHGlobalAnsi(src.GetLabel());
+                result->state = Marshal.StringToHGlobalAnsi(src.GetState());
+                result->label = Marshal.StringToHGlobalAnsi(src.GetLabel());
             }
 
             return result;
@@ -217,12 +217,12 @@ namespace Alrelia.SurroundSCM.API {
             if (src != null)
             {
                 result = (UnmanagedInterface.CheckinOptions*)Marshal.AllocHGlobal(Marshal.SizeOf(typeof(UnmanagedInterface.CheckinOptions)));
-                result->size = (int)Marshal.SizeOf(typeof(UnmanagedInterface.CheckinOptions));
+                result->size = Marshal.SizeOf(typeof(UnmanagedInterface.CheckinOptions));
                 result->forceWithoutMerge = src.ForceWithoutMerge() ? 1 : 0;
                 result->keepCheckedOut = src.KeepCheckedOut() ? 1 : 0;
                 result->updateVersionIfNoChanges = src.UpdateVersionIfNoChanges() ? 1 : 0;
-                result->label = (IntPtr)Marshal.StringToHGlobalAnsi(src.GetLabel());
-                result->state = (IntPtr)Marshal.StringToHGlobalAnsi(src.GetState());
+                result->label = Marshal.StringToHGlobalAnsi(src.GetLabel());
+                result->state = Marshal.StringToHGlobalAnsi(src.GetState());
             }
 
             return result;
@@ -260,7 +260,7 @@ namespace Alrelia.SurroundSCM.API {
             if (src != null)
             {
                 result = (UnmanagedInterface.CheckoutOptions*)Marshal.AllocHGlobal(Marshal.SizeOf(typeof(UnmanagedInterface.CheckoutOptions)));
-                result->size = (int)Marshal.SizeOf(typeof(UnmanagedInterface.CheckoutOptions));
+                result->size = Marshal.SizeOf(typeof(UnmanagedInterface.CheckoutOptions));
                 result->exclusive = src.IsExclusive() ? 1 : 0;
                 result->timestampType = src.GetTimestampType();
                 result->versionType = src.GetVersion();
@@ -287,7 +287,7 @@ namespace Alrelia.SurroundSCM.API {
             if (src != null)
             {
                 result = (UnmanagedInterface.UndoCheckoutOptions*)Marshal.AllocHGlobal(Marshal.SizeOf(typeof(UnmanagedInterface.UndoCheckoutOptions)));
-                result->size = (int)Marshal.SizeOf(typeof(UnmanagedInterface.UndoCheckoutOptions));
+                result->size = Marshal.SizeOf(typeof(UnmanagedInterface.UndoCheckoutOptions));
                 result->removeFromChangelistIfNeeded = src.RemoveFromChangelistIfNeeded() ? 1 : 0;
             }
 

@@ -321,14 +321,8 @@ namespace Alrelia.SurroundSCM.API {
                 result.SetFieldValue_Float(src->fieldValue_float);
                 result.SetFieldValue_DateTime(ConvertTimestamp(src->fieldValue_dateTime));
 
-                bool b;
                 // Any non-zero native value counts as true, not only 1.
-                if (src->fieldValue_boolean == 0)
-                    b = false;
-                else
-                    b = true;
-
-                result.SetFieldValue_Boolean(b);
+                result.SetFieldValue_Boolean(src->fieldValue_boolean != 0);
             }
 
             return result;
@@ -370,14 +364,7 @@ namespace Alrelia.SurroundSCM.API {
                 result.SetLocation(Marshal.PtrToStringAnsi(src->location));
                 result.SetComputer(Marshal.PtrToStringAnsi(src->computer));
                 result.SetVersion(src->version);
-
-                bool b;
-                if (src->exclusive == 0)
-                    b = false;
-                else
-                    b = true;
-
-                result.SetExclusive(b);
+                result.SetExclusive(src->exclusive != 0);
                 result.SetComments(Marshal.PtrToStringAnsi(src->comments));
             }
 
@@ -419,22 +406,8 @@ namespace Alrelia.SurroundSCM.API {
                 result.SetDescription(Marshal.PtrToStringAnsi(src->description));
                 result.SetTimestamp(ConvertTimestamp(src->timestamp));
                 result.SetOwner(Marshal.PtrToStringAnsi(src->owner));
-
-                bool b;
-                if (src->hidden == 0)
-                    b = false;
-                else
-                    b = true;
-
-                result.SetHidden(b);
-
-                bool g;
-                if (src->global == 0)
-                    g = false;
-                else
-                    g = true;
-
-                result.SetGlobal(g);
+                result.SetHidden(src->hidden != 0);
+                result.SetGlobal(src->global != 0);
             }
 
             return result;
@@ -470,54 +443,13 @@ namespace Alrelia.SurroundSCM.API {
             if (src != null)
             {
                 result.SetName(Marshal.PtrToStringAnsi(src->name));
-
-                bool b;
-                if (src->mainline == 0)
-                    b = false;
-                else
-                    b = true;
-
-                result.SetMainline(b);
+                result.SetMainline(src->mainline != 0);
                 result.SetType((SSCMBranchType)src->type);
-
-                bool a;
-                if (src->active == 0)
-                    a = false;
-                else
-                    a = true;
-
-                result.SetActive(a);
-
-                bool o;
-                if (src->cachedOnDemand == 0)
-                    o = false;
-                else
-                    o = true;
-                result.SetCachedOnDemand(o);
-
-                bool f;
-                if (src->frozen == 0)
-                    f = false;
-                else
-                    f = true;
-
-                result.SetFrozen(f);
-
-                bool h;
-                if (src->hidden == 0)
-                    h = false;
-                else
-                    h = true;
-
-                result.SetHidden(h);
-
-                bool r;
-                if (src->removed == 0)
-                    r = false;
-                else
-                    r = true;
-
-                result.SetRemoved(r);
+                result.SetActive(src->active != 0);
+                result.SetCachedOnDemand(src->cachedOnDemand != 0);
+                result.SetFrozen(src->frozen != 0);
+                result.SetHidden(src->hidden != 0);
+                result.SetRemoved(src->removed != 0);
                 result.SetOwner(Marshal.PtrToStringAnsi(src->owner));
                 result.SetComment(Marshal.PtrToStringAnsi(src->comment));
             }

@@ -71,7 +71,7 @@ namespace Alrelia.SurroundSCM.API {
         public static String GetLastError(SSCMResult lastError)
         {
             // The native side allocates the message; it is copied into a managed string before
-            // being released with FreeString, so the pointer must not be used after line 107.
+            // being released with FreeString, so the pointer must not be used after that.
             IntPtr charPtr = NativeSSCMAPI.GetLastError(lastError.GetErrorCode());
             String message = Marshal.PtrToStringAnsi(charPtr);
             NativeSSCMAPI.FreeString(charPtr);
